@@ -1,0 +1,7 @@
+namespace Ixtetor.Galralin.BranchManagement.Blazor.Navigation;
+
+    public class BranchManagementMenuNames
+    {
+        public const string GroupName = "BranchManagement";
+        public const string Branches = "BranchManagement.Branches";
+    }

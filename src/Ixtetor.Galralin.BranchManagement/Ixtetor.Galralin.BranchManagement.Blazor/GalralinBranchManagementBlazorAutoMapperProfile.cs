@@ -1,0 +1,12 @@
+using AutoMapper;
+using Ixtetor.Galralin.ObjectExtending;
+
+namespace Ixtetor.Galralin.BranchManagement.Blazor;
+
+public class GalralinBranchManagementBlazorAutoMapperProfile : AutoMapper.Profile
+{
+    public GalralinBranchManagementBlazorAutoMapperProfile()
+    {
+        CreateMap<BranchDto, BranchUpdateDto>().MapExtraProperties();
+    }
+}
