@@ -3,7 +3,7 @@ using Ixtetor.Galralin.ObjectExtending;
 
 namespace Ixtetor.Galralin.BranchManagement.Blazor;
 
-public class GalralinBranchManagementBlazorAutoMapperProfile : AutoMapper.Profile
+public class GalralinBranchManagementBlazorAutoMapperProfile : Profile
 {
     public GalralinBranchManagementBlazorAutoMapperProfile()
     {

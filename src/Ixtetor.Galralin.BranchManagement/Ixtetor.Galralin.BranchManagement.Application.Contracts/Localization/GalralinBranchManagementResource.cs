@@ -1,0 +1,5 @@
+namespace Ixtetor.Galralin.BranchManagement.Localization;
+
+public class GalralinBranchManagementResource
+{
+}
